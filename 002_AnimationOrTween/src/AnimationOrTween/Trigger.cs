@@ -1,0 +1,24 @@
+namespace AnimationOrTween
+{
+	/// <summary>
+	/// Input events that can start a tween; the True and False variants fire only on that state of
+	/// the event.
+	/// </summary>
+	public enum Trigger
+	{
+		OnClick,
+		OnHover,
+		OnPress,
+		OnHoverTrue,
+		OnHoverFalse,
+		OnPressTrue,
+		OnPressFalse,
+		OnActivate,
+		OnActivateTrue,
+		OnActivateFalse,
+		OnDoubleClick,
+		OnSelect,
+		OnSelectTrue,
+		OnSelectFalse,
+	}
+}
