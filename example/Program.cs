@@ -10,7 +10,6 @@ if (goScript == null) {
 	Console.WriteLine("usage: dotnet run --project example -- NAME [TEXT]\nNAME: " + string.Join(", ", Scene.strArrName));
 	return 1;
 }
-Engine.RunFrame(Scene.fFrame);
 Console.Write(Scene.screen());
 string strLine;
 while ((strLine = Console.ReadLine()) != null) {

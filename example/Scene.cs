@@ -18,8 +18,8 @@ public static class Scene {
 	};
 
 	/// <summary>
-	/// Builds a new scene around the script NAME and returns its object, after Awake; null for an
-	/// unknown NAME. strText is URL_Label's text.
+	/// Builds a new scene around the script NAME, runs its first frame (Awake, Start) and returns its
+	/// object; null for an unknown NAME. strText is URL_Label's text.
 	/// </summary>
 	public static GameObject build(string strName, string strText) {
 		if (Array.IndexOf(strArrName, strName) < 0) return null;
@@ -78,6 +78,7 @@ public static class Scene {
 		typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(tScript).Invoke(goScript, null);
 		if (strName == "TrumpFall") goScript.GetComponent<TweenPosition>().onFinished = goScript.GetComponent<TrumpFall>().resetPos;
 		if (strName == "TrumpBgFall") goScript.GetComponent<TweenPosition>().onFinished = goScript.GetComponent<TrumpBgFall>().resetPos;
+		Engine.RunFrame(fFrame);
 		return goScript;
 	}
 
@@ -131,9 +132,10 @@ public static class Scene {
 		describe(GameObject.Find("UI").transform, 0, sb);
 		AudioSource asBGM = SoundManager.Instance.GetComponent<AudioSource>();
 		sb.AppendLine("BGM: " + (asBGM.isPlaying ? asBGM.clip.name : "none"));
-		sb.AppendLine("icon ad 1 shown: " + AdsManager.instance.transform.FindChild("IconView1").gameObject.activeSelf);
+		GameObject goManager = GameObject.FindWithTag("Manager");
+		sb.AppendLine("icon ad 1 shown: " + goManager.transform.FindChild("IconView1").gameObject.activeSelf);
 		sb.AppendLine("bStoryActiveFlg: " + GameStatusMng.bStoryActiveFlg);
-		sb.AppendLine("tutorial step: " + AdsManager.instance.GetComponent<GameStatusMng>().getPPTutorial());
+		sb.AppendLine("tutorial step: " + goManager.GetComponent<GameStatusMng>().getPPTutorial());
 		sb.AppendLine("uGenerateMobNo: " + GameSettingMng.uGenerateMobNo + ", uGenerateMobNoAll: " + GameSettingMng.uGenerateMobNoAll);
 		return sb.ToString();
 	}

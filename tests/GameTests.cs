@@ -13,12 +13,6 @@ public class GameTests {
 		File.Delete("PlayerPrefs.txt");
 	}
 
-	static GameObject start(string strName, string strText = "") {
-		GameObject go = Scene.build(strName, strText);
-		Engine.RunFrame(Scene.fFrame);
-		return go;
-	}
-
 	static void taps(GameObject go, int iCount) {
 		for (int i = 0; i < iCount; i++) Scene.tap(go, "");
 	}
@@ -29,7 +23,7 @@ public class GameTests {
 
 	[Fact]
 	public void OpeningGoesToStep10BehindTheBlackAndRecordsTheOpening() {
-		GameObject go = start("PopUpStoryOP");
+		GameObject go = Scene.build("PopUpStoryOP", "");
 		taps(go, 9);
 		Transform trUnder = GameObject.Find("Under").transform;
 		Assert.NotNull(trUnder.FindChild("BlackFadeInOut(Clone)"));
@@ -52,7 +46,7 @@ public class GameTests {
 
 	[Fact]
 	public void StageSceneShowsEachLineWithItsSpeakerThenCloses() {
-		GameObject go = start("PopUpStory01");
+		GameObject go = Scene.build("PopUpStory01", "");
 		Assert.Equal("お疲れ様です女王様", part<UILabel>(go, "Text/StoryText").text);
 		Assert.True(GameStatusMng.bStoryActiveFlg);
 		Assert.Null(GameObject.Find("IconView1"));
@@ -79,7 +73,7 @@ public class GameTests {
 	[InlineData(7, 7, true)]
 	public void Story02MovesAnEarlyTutorialTo6(int iStep, int iStepAfter, bool bArrowAfter) {
 		PlayerPrefs.SetInt("Tutorial", iStep);
-		GameObject go = start("PopUpStory02");
+		GameObject go = Scene.build("PopUpStory02", "");
 		taps(go, 4);
 		Assert.Equal(iStepAfter, PlayerPrefs.GetInt("Tutorial"));
 		Assert.Equal(bArrowAfter, GameObject.Find("TutoArrow") != null);
@@ -91,7 +85,7 @@ public class GameTests {
 	[InlineData("Tutorial05", "tuto5", 1, "Tutorial_06", 100UL)]
 	[InlineData("Tutorial08", "tuto8", 2, "Tutorial_10", 1500UL)]
 	public void TutorialAddsItsBonusOnceAndClosesThroughTheManager(string strName, string strPopUp, int iBonusTap, string strLastPage, ulong uBonus) {
-		GameObject go = start(strName);
+		GameObject go = Scene.build(strName, "");
 		ulong uMob = GameSettingMng.uGenerateMobNo, uMobAll = GameSettingMng.uGenerateMobNoAll;
 		taps(go, iBonusTap - 1);
 		Assert.Equal(uMob, GameSettingMng.uGenerateMobNo);
@@ -109,7 +103,7 @@ public class GameTests {
 	[InlineData("TrumpFall", 10f, 20f, 142.3f, 8f, 10.2f)]
 	[InlineData("TrumpBgFall", -270f, -185f, -146f, 0.5f, 1.2f)]
 	public void CardFallsAgainFromANewPlace(string strName, float fMinX, float fMaxX, float fPosY, float fMinDuration, float fMaxDuration) {
-		GameObject go = start(strName);
+		GameObject go = Scene.build(strName, "");
 		TweenPosition twp = go.GetComponent<TweenPosition>();
 		Vector3 vecFirst = twp.from;
 		for (int i = 0; i < 200 && twp.from.Equals(vecFirst); i++) Engine.RunFrame(Scene.fFrame);
@@ -126,7 +120,7 @@ public class GameTests {
 	public void LabelOpensOnlyTheLinkUnderTheClick() {
 		StringWriter sw = new StringWriter();
 		System.Console.SetOut(sw);
-		GameObject go = start("URL_Label", "Go [url=https://example.com/a]A[/url] or\n[url=https://example.org/b]B[/url]");
+		GameObject go = Scene.build("URL_Label", "Go [url=https://example.com/a]A[/url] or\n[url=https://example.org/b]B[/url]");
 		Scene.tap(go, "10 -10");
 		Assert.DoesNotContain("OpenURL", sw.ToString());
 		Scene.tap(go, "70 -10");
