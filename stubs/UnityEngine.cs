@@ -46,7 +46,6 @@ namespace UnityEngine
 				if (c is Transform) continue;
 				Component cCopy = (Component)c.MemberwiseClone();
 				cCopy.gameObject = goCopy;
-				if (cCopy is MonoBehaviour mb) mb.bStarted = false;
 				goCopy.lstComponent.Add(cCopy);
 				lstCopied.Add(cCopy);
 			}
